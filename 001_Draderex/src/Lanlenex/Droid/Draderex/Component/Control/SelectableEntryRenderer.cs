@@ -1,0 +1,51 @@
+#region Using Directives
+
+using System;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.Widget;
+using Draderex.Component.Control;
+using Lanlenex.Droid.Draderex.Component.Control;
+using Lanlenex.Forms.Draderex.Component.Control;
+using Xamarin.Forms.Platform.Android;
+using AEditText = Android.Widget.EditText;
+
+#endregion
+
+namespace Lanlenex.Droid.Draderex.Component.Control
+{
+    public class SelectableEntryRenderer : EntryRenderer
+    {
+        public SelectableEntryRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Entry> e)
+        {
+            base.OnElementChanged(e);
+            if (e.NewElement != null)
+                if (e.NewElement is SelectableBorderlessEntry)
+                    (e.NewElement as SelectableBorderlessEntry).OnSelect += SelectableEntryRenderer_OnSelectAsync;
+        }
+
+        /// <summary>
+        /// Async void because it is an event handler, so exceptions here are not observed by the
+        /// raiser.
+        /// </summary>
+        private async void SelectableEntryRenderer_OnSelectAsync(object sender, SelectionEventArgs e)
+        {
+            // Waits so the selection is applied after the control has handled its own focus and
+            // input, which would otherwise overwrite it.
+            await Task.Delay(100);
+            SelectText(e.Start, e.Stop);
+        }
+
+        /// <summary>
+        /// Start and stop must lie within the current text length, or the native call throws.
+        /// </summary>
+        public void SelectText(int start, int stop)
+        {
+            ((AEditText) Control).SetSelection(start, stop);
+        }
+    }
+}

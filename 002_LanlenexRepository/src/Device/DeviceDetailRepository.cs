@@ -1,0 +1,23 @@
+using Draderex.Database.Repository;
+using Lanlenex.Repository.Device.Entity;
+using Lanlenex.Repository.Main.Context;
+using Microsoft.EntityFrameworkCore;
+
+namespace Lanlenex.Repository.Device
+{
+    /// <summary>
+    /// Repository bound to MachineDetailEntity through the shared context.
+    /// </summary>
+    public class DeviceDetailRepository : BaseRepository<LanlenexDataContext,MachineDetailEntity>
+    {
+        public DeviceDetailRepository(LanlenexDataContext context) : base(context)
+        {  }
+
+        /// <summary>
+        /// Left empty, so the items set is used without extra setup.
+        /// </summary>
+        protected override void OnInitItems(ref DbSet<MachineDetailEntity> items)
+        {
+        }
+    }
+}

@@ -1,0 +1,241 @@
+using Draderex.Database.Entity;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Draderex.Database.Context;
+using Microsoft.EntityFrameworkCore;
+using Lanlenex.Repository.Draderex.Repository;
+using Lanlenex.Repository.Device.Entity;
+
+namespace Draderex.Database.Repository
+{
+    /// <summary>
+    /// Generic CRUD over one DbSet of TContext; failures come back as result objects rather than
+    /// exceptions.
+    /// </summary>
+    public abstract class BaseRepository<TContext, TEntity> : IRepository<TEntity> where TEntity : class, IEntity where TContext : BaseContext
+    {
+        private DbSet<TEntity> _items;
+
+        private TContext _dbContext;
+
+        public event EventHandler EntitiesChanged;
+
+        /// <summary>
+        /// Called from the base constructor, before the derived constructor body runs, so overrides
+        /// must not depend on derived fields.
+        /// </summary>
+        protected abstract void OnInitItems(ref DbSet<TEntity> items);
+
+        public DbSet<TEntity> Entities
+        {
+            get => _items;
+        }
+
+        public TContext DbContext
+        {
+            get => _dbContext;
+        }
+
+        public BaseRepository(TContext context)
+        {
+            _dbContext = context;
+            // The derived class assigns the set through ref; Entities stays null if it does not.
+            OnInitItems(ref _items);
+        }
+
+        public void OnEntitiesChanged()
+        {
+            // Raised only after a successful SynchronizeAsync, not after add, update or remove.
+            EntitiesChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Reports success without adding or saving anything from the list.
+        /// </summary>
+        public async Task<AddEntityEventArgs<TEntity>> AddEntitiesAsync(List<TEntity> items)
+        {
+            var args = new AddEntityEventArgs<TEntity>();
+            try
+            {
+                args.Success = true;
+            }
+
+            catch(Exception e)
+            {
+                args.Success = false;
+                args.Error = e;
+            }
+
+            return args;
+        }
+
+        public async Task<AddEntityEventArgs<TEntity>> AddEntityAsync(TEntity item)
+        {
+            var result = new AddEntityEventArgs<TEntity>();
+            try
+            {
+                
+                EntityEntry<TEntity> entry = await _items.AddAsync(item);
+                result.Success = true;
+                // Success is set before saving; if the save throws, the catch resets it to false,
+                // and Error is not filled.
+                result.CreatedEntity = entry.Entity; 
+                await _dbContext.SaveChangesAsync();
+            }
+
+            catch (Exception e)
+            {
+                result.Success = false;
+            }
+
+            return result;
+        }
+
+        public async Task<UpdateEntityEventArgs> UpdateEntityAsync(TEntity item)
+        {
+            var result = new UpdateEntityEventArgs();
+
+            try
+            {
+                // UpdatedAt is refreshed before Update, so the new time is saved with the row.
+                item.UpdatedAt = DateTime.Now;
+                // Update marks the whole graph reachable from the item as modified, not only
+                // changed columns.
+                _items.Update(item);
+                await _dbContext.SaveChangesAsync();
+                result.Success = true;
+            }
+
+            catch (Exception e)
+            {
+                result.Success = false;
+                result.Error = e;
+            }
+
+            return result;
+        }
+
+        public Task<TEntity> GetEntityAsync(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<TEntity> GetEntityAsync(string propertyKey, string propertyValue)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Untracked by default, so edits to the returned entities are not saved unless passed to
+        /// UpdateEntityAsync.
+        /// </summary>
+        public async Task<List<TEntity>> GetEntitiesAsync(bool isTracked = false)
+        {
+            List<TEntity> result = null;
+            try
+            {
+                if(isTracked)
+                {
+                    result = await _items
+                                    .AsTracking()
+                                    .OrderByDescending(item => item.Id)
+                                    .ToListAsync();
+                }
+
+                else
+                {
+                    result = await _items
+                                .AsNoTracking()
+                                .OrderByDescending(item => item.Id)
+                                .ToListAsync();
+                }
+                
+            }
+            catch(Exception e)
+            {
+
+                // A failed query gives an empty list, never null.
+                result = new List<TEntity>();
+            }
+
+            return result;
+        }
+
+        public async Task<RemoveEntityEventArgs> RemoveEntityAsync(TEntity item)
+        {
+            RemoveEntityEventArgs result = null;
+            try
+            {
+                // Removing an entity that is not tracked attaches it first; saving then deletes it
+                // by key.
+                _items.Remove(item);
+                await _dbContext.SaveChangesAsync();
+
+                result = new RemoveEntityEventArgs(success: true);
+            }
+
+            catch(Exception e)
+            {
+                result = new RemoveEntityEventArgs(success: false)
+                {
+                    Error = e
+                };
+            }
+
+            return result;
+        }
+
+        public async Task<RemoveEntityEventArgs> RemoveAllEntitiesAsync()
+        {
+            RemoveEntityEventArgs result = null;
+            try
+            {
+                // Enumerating the set loads every row into memory before it is marked for
+                // deletion.
+                _items.RemoveRange(_items);
+
+                await _dbContext.SaveChangesAsync();
+
+                result = new RemoveEntityEventArgs(success: true);
+            }
+
+            catch (Exception e)
+            {
+                result = new RemoveEntityEventArgs(success: false)
+                {
+                    Error = e
+                };
+            }
+
+            return result;
+        }
+
+        public async Task<SynchronizeEntitiesEventArgs> SynchronizeAsync()
+        {
+            SynchronizeEntitiesEventArgs result = null;
+            try
+            {
+                // Saves whatever the context tracks from any repository sharing it, not only this
+                // entity type.
+                await _dbContext.SaveChangesAsync();
+
+                result = new SynchronizeEntitiesEventArgs(success: true);
+
+                OnEntitiesChanged();
+            }
+
+            catch(Exception e)
+            {
+                result = new SynchronizeEntitiesEventArgs(success: false)
+                {
+                    Error = e
+                };
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Draderex.Database.Entity;
+using System;
+
+namespace Lanlenex.Repository.Draderex.Repository
+{
+    /// <summary>
+    /// Result of an add; carries the new entity and whether it already existed.
+    /// </summary>
+    public class AddEntityEventArgs<TEntity> : EntityEventArgs where TEntity : class
+    {
+        private TEntity _createdEntity;
+
+        /// <summary>
+        /// Auto-property, separate from _createdEntity, so the constructor argument does not show
+        /// up here.
+        /// </summary>
+        public TEntity CreatedEntity {get;set;}
+
+        public bool Exists {get;set;}
+
+        public AddEntityEventArgs(
+                                    bool success = false,
+                                    bool exists = false,
+                                    Exception err = null,
+                                    TEntity createdEntity = null
+                                ) : base(success,err)
+        {
+            _createdEntity = createdEntity;
+            Exists = exists;
+        }
+    }
+}
