@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Lanlenex.Repository.Migrations
@@ -13,6 +14,25 @@ namespace Lanlenex.Repository.Migrations
                 table: "DeviceMetaItems",
                 nullable: false,
                 defaultValue: false);
+
+            migrationBuilder.CreateTable(
+                name: "Certificates",
+                columns: table => new
+                {
+                    CertificateId = table.Column<int>(nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Date = table.Column<DateTime>(nullable: false),
+                    Description = table.Column<string>(nullable: true),
+                    Model = table.Column<string>(nullable: true),
+                    Source = table.Column<string>(nullable: true),
+                    Title = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Certificates", x => x.CertificateId);
+                });
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)
@@ -21,6 +41,9 @@ namespace Lanlenex.Repository.Migrations
             migrationBuilder.DropColumn(
                 name: "IsMaintenanceReminderActive",
                 table: "DeviceMetaItems");
+
+            migrationBuilder.DropTable(
+                name: "Certificates");
         }
     }
 }

@@ -26,6 +26,46 @@ namespace Lanlenex.Repository.Migrations
 
             // Entity names are given as full type-name strings, so moving a class to another
             // namespace shows up as a model change here.
+            modelBuilder.Entity("Lanlenex.Repository.Device.Entity.MachineDetailEntity", b =>
+            {
+                b.Property<int>("MachineDetailId")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Activated");
+
+                b.Property<DateTime>("CreatedAt");
+
+                b.Property<string>("Firmware");
+
+                b.Property<string>("HeaderStyle");
+
+                b.Property<string>("Image");
+
+                b.Property<string>("InAction");
+
+                b.Property<string>("InfoSerialNumber");
+
+                b.Property<string>("Labeling");
+
+                b.Property<string>("Model");
+
+                b.Property<string>("OperatingHoursActivated");
+
+                b.Property<string>("OperatingHoursWithMove");
+
+                b.Property<string>("ServicingInterval");
+
+                b.Property<string>("TotalSteps");
+
+                b.Property<DateTime>("UpdatedAt");
+
+                b.Property<string>("UsedBackdrop");
+
+                b.HasKey("MachineDetailId");
+
+                b.ToTable("MachineDetails");
+            });
+
             modelBuilder.Entity("Lanlenex.Repository.Device.Entity.MachineMetaEntity", b =>
             {
                 b.Property<int>("MachineMetaId")

@@ -25,13 +25,13 @@ namespace Lanlenex.Repository.Migrations
                 {
                     CompanyId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CompanyName = table.Column<string>(nullable: true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    Name1 = table.Column<string>(nullable: true),
-                    Name2 = table.Column<string>(nullable: true),
-                    Name3 = table.Column<string>(nullable: true),
+                    Country = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    Place = table.Column<string>(nullable: true),
+                    Plz = table.Column<string>(nullable: true),
                     Street = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -48,14 +48,14 @@ namespace Lanlenex.Repository.Migrations
                 {
                     MachineMetaId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreationDate = table.Column<DateTime>(nullable: false),
-                    DeviceCompany = table.Column<string>(nullable: true),
-                    DeviceModel = table.Column<string>(nullable: true),
-                    DeviceSerial = table.Column<string>(nullable: true),
-                    DeviceType = table.Column<string>(nullable: true),
-                    DeviceIsNew = table.Column<bool>(nullable: false),
-                    SoftwareVersion = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    IpAddress = table.Column<string>(nullable: true),
+                    Model = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(nullable: true),
+                    Password = table.Column<string>(nullable: true),
+                    Selected = table.Column<bool>(nullable: false),
+                    Serial = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -68,11 +68,11 @@ namespace Lanlenex.Repository.Migrations
                 {
                     ExaminerId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    Name1 = table.Column<string>(nullable: true),
-                    Name2 = table.Column<string>(nullable: true),
-                    Name3 = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    FamilyName = table.Column<string>(nullable: true),
+                    FirstName = table.Column<string>(nullable: true),
+                    PersonalId = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -87,14 +87,14 @@ namespace Lanlenex.Repository.Migrations
                 {
                     Model430Id = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    IsSelected = table.Column<bool>(nullable: false),
-                    IsValid = table.Column<bool>(nullable: false),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    MaterialFactor = table.Column<float>(nullable: false),
-                    RefValue = table.Column<int>(nullable: false),
-                    RelIndentSize = table.Column<float>(nullable: false),
-                    TimeDeltaT = table.Column<int>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    AutoTurn = table.Column<bool>(nullable: false),
+                    AutomaticCutthroughSearch = table.Column<bool>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    DistanceOfCuts = table.Column<float>(nullable: false),
+                    NumberOfCuts = table.Column<int>(nullable: false),
+                    Power = table.Column<float>(nullable: false),
+                    SpeedInMMs = table.Column<int>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -107,34 +107,33 @@ namespace Lanlenex.Repository.Migrations
                 {
                     GeneralId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Addendum = table.Column<string>(nullable: true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    MeanIndentTime = table.Column<float>(nullable: false),
-                    MeanLoad = table.Column<float>(nullable: false),
-                    MeanSurfaceArea = table.Column<float>(nullable: false),
-                    MeanUnloadTime = table.Column<float>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CountOfCuts = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    DistanceOfCuts = table.Column<float>(nullable: false),
+                    LengthOfCuts = table.Column<float>(nullable: false),
+                    Power = table.Column<float>(nullable: false),
+                    SpeedInMm = table.Column<float>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_Model430ReportGenerals", x => x.GeneralId);
                 });
 
-            // IsSelected is an int here but a bool in Model430Entity, and the numeric columns are
-            // double rather than float. Code that handles both models generically must not assume
-            // the same column types.
+            // The numeric settings are double here rather than float as in Model430Entity. Code
+            // that handles both models generically must not assume the same column types.
             migrationBuilder.CreateTable(
                 name: "Model508Entity",
                 columns: table => new
                 {
                     Model508Id = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Resolution = table.Column<double>(nullable: false),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    IsSelected = table.Column<int>(nullable: false),
-                    MaterialFactor = table.Column<double>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false),
-                    RefValue = table.Column<double>(nullable: false)
+                    BlowingTime = table.Column<double>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    SteelshotAmount = table.Column<int>(nullable: false),
+                    TubePressure = table.Column<double>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false),
+                    VibrationIntensity = table.Column<double>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -147,17 +146,17 @@ namespace Lanlenex.Repository.Migrations
                 {
                     GeneralId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Addendum = table.Column<string>(nullable: true),
-                    AverageRadius = table.Column<double>(nullable: false),
-                    AverageSurfaceCoverage = table.Column<double>(nullable: false),
-                    AverageValleyDepth = table.Column<double>(nullable: false),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    Instrument = table.Column<string>(nullable: true),
-                    IndentCount = table.Column<int>(nullable: false),
-                    MeanDistance = table.Column<double>(nullable: false),
-                    MeanIndentTime = table.Column<double>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false),
-                    MeanSurfaceArea = table.Column<double>(nullable: false)
+                    Accessories = table.Column<string>(nullable: true),
+                    BlowingAngle = table.Column<double>(nullable: false),
+                    BlowingDistance = table.Column<double>(nullable: false),
+                    BlowingTime = table.Column<double>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Steelshot = table.Column<string>(nullable: true),
+                    SteelshotAmount = table.Column<int>(nullable: false),
+                    TubePressureActual = table.Column<double>(nullable: false),
+                    TubePressureTarget = table.Column<double>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false),
+                    VibrationIntensity = table.Column<double>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -170,33 +169,33 @@ namespace Lanlenex.Repository.Migrations
                 {
                     ExamineeId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    Name1 = table.Column<string>(nullable: true),
-                    Name2 = table.Column<string>(nullable: true),
-                    Name3 = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Description = table.Column<string>(nullable: true),
+                    Material = table.Column<string>(nullable: true),
+                    MaterialNumber = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_ReportExaminees", x => x.ExamineeId);
                 });
 
-            // All load-set values, including the load steps and times, are stored as strings, so
-            // any numeric meaning or list format is up to the code that reads and writes them.
+            // All load-set values, the serial and certification numbers, are stored as strings, so
+            // any numeric meaning is up to the code that reads and writes them.
             migrationBuilder.CreateTable(
                 name: "ReportLoadSets",
                 columns: table => new
                 {
                     LoadSetId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    LoadMaximum = table.Column<string>(nullable: true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    DollOnTime = table.Column<string>(nullable: true),
-                    LoadDelta = table.Column<string>(nullable: true),
-                    LoadSteps = table.Column<string>(nullable: true),
-                    LoadTimes = table.Column<string>(nullable: true),
-                    PreLoad = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CertificationNumber = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    SerialNumber1 = table.Column<string>(nullable: true),
+                    SerialNumber2 = table.Column<string>(nullable: true),
+                    SerialNumber3 = table.Column<string>(nullable: true),
+                    SerialNumber4 = table.Column<string>(nullable: true),
+                    SerialNumber5 = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -209,11 +208,11 @@ namespace Lanlenex.Repository.Migrations
                 {
                     ModelId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Category = table.Column<string>(nullable: true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    ModelName = table.Column<string>(nullable: true),
-                    ModelType = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CertificationNumber = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    SerialNumber = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -226,44 +225,44 @@ namespace Lanlenex.Repository.Migrations
                 {
                     NoticeId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
                     Notice = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_ReportNotices", x => x.NoticeId);
                 });
 
-            // PassOrFail is not nullable, so a result row always records a definite outcome; there
-            // is no stored "not yet decided" state.
+            // IsOk is not nullable, so a result row always records a definite outcome; there is no
+            // stored "not yet decided" state.
             migrationBuilder.CreateTable(
                 name: "ReportResults",
                 columns: table => new
                 {
                     ResultId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    PassOrFail = table.Column<bool>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    IsOk = table.Column<bool>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_ReportResults", x => x.ResultId);
                 });
 
-            // Unlike every other table, ReportTimeStamps has no ChangeDateTime column. Date and
-            // Time are stored as two separate DateTime values, and Duration as a TimeSpan.
+            // Date and Time are stored as two separate values: Date as a DateTime and Time as a
+            // TimeSpan.
             migrationBuilder.CreateTable(
                 name: "ReportTimeStamps",
                 columns: table => new
                 {
                     TimeStampId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
                     Date = table.Column<DateTime>(nullable: false),
-                    Duration = table.Column<TimeSpan>(nullable: false),
-                    Time = table.Column<DateTime>(nullable: false)
+                    Time = table.Column<TimeSpan>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -276,10 +275,10 @@ namespace Lanlenex.Repository.Migrations
                 {
                     ToolTypeId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Code = table.Column<string>(nullable: true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    ToolType = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CertificationNumber = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    SerialNumber = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -294,12 +293,12 @@ namespace Lanlenex.Repository.Migrations
                 {
                     SessionId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    DateCalibration = table.Column<DateTime>(nullable: false),
-                    IsCalibrationNeeded = table.Column<bool>(nullable: false),
-                    TestUnit = table.Column<string>(nullable: true),
-                    TestUnitSelection = table.Column<string>(nullable: true),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Expires = table.Column<DateTime>(nullable: false),
+                    IsActive = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    ServerAddress = table.Column<string>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -314,13 +313,13 @@ namespace Lanlenex.Repository.Migrations
                 {
                     RecipeId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
                     Model430Id = table.Column<int>(nullable: true),
                     Model508Id = table.Column<int>(nullable: true),
-                    RecipeType = table.Column<int>(nullable: false),
-                    DollOnIcon = table.Column<string>(nullable: true),
-                    IsStandard = table.Column<bool>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    ModelType = table.Column<int>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    Selected = table.Column<bool>(nullable: false),
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -350,25 +349,25 @@ namespace Lanlenex.Repository.Migrations
                 name: "Reports",
                 columns: table => new
                 {
-                    LoadSetId = table.Column<int>(nullable: true),
-                    Model430GeneralId = table.Column<int>(nullable: true),
-                    Addendum = table.Column<string>(nullable: true),
-                    Instrument = table.Column<string>(nullable: true),
-                    Model508GeneralId = table.Column<int>(nullable: true),
                     ReportId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
+                    ChecksSinceLastTubeChange = table.Column<string>(nullable: true),
+                    ChecksTotal = table.Column<string>(nullable: true),
                     CompanyId = table.Column<int>(nullable: false),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    Title = table.Column<string>(nullable: false),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Discriminator = table.Column<string>(nullable: false),
                     ExamineeId = table.Column<int>(nullable: false),
                     ExaminerId = table.Column<int>(nullable: false),
+                    LoadSetId = table.Column<int>(nullable: true),
+                    Model430GeneralId = table.Column<int>(nullable: true),
+                    Model508GeneralId = table.Column<int>(nullable: true),
                     ModelId = table.Column<int>(nullable: false),
                     NoticeId = table.Column<int>(nullable: false),
                     ResultId = table.Column<int>(nullable: false),
-                    UsedComponentVersion = table.Column<string>(nullable: true),
+                    TestName = table.Column<string>(nullable: true),
                     TimeStampId = table.Column<int>(nullable: false),
                     ToolTypeId = table.Column<int>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false)
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -456,13 +455,13 @@ namespace Lanlenex.Repository.Migrations
                 {
                     GalleryId = table.Column<int>(nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    CreateDate = table.Column<DateTime>(nullable: false),
-                    ChangeDateTime = table.Column<DateTime>(nullable: false),
-                    Img = table.Column<string>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    Date = table.Column<DateTime>(nullable: false),
+                    Description = table.Column<string>(nullable: true),
                     ReportId = table.Column<int>(nullable: false),
+                    Source = table.Column<string>(nullable: true),
                     Title = table.Column<string>(nullable: true),
-                    UrlPath = table.Column<string>(nullable: true),
-                    CreationDate = table.Column<DateTime>(nullable: false)
+                    UpdatedAt = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {

@@ -21,6 +21,7 @@ namespace Lanlenex.Repository.Report.Entity
         /// <summary>
         /// No JsonProperty attribute, so the serializer uses the default member name.
         /// </summary>
+        [ForeignKey(nameof(PhotoEntity.ReportId))]
         public IList<PhotoEntity> Photos { get; set; }
 
         public int CompanyId { get; set; }
