@@ -13,11 +13,9 @@ namespace Lanlenex.Repository.Device
         public DeviceDetailRepository(LanlenexDataContext context) : base(context)
         {  }
 
-        /// <summary>
-        /// Left empty, so the items set is used without extra setup.
-        /// </summary>
         protected override void OnInitItems(ref DbSet<MachineDetailEntity> items)
         {
+            items = DbContext.MachineDetails;
         }
     }
 }

@@ -118,6 +118,14 @@ namespace Lanlenex.Repository.Device
 			var foundEntity = await Entities.FirstOrDefaultAsync(deviceMetaItem => deviceMetaItem.IpAddress == entity.IpAddress
 																				  && deviceMetaItem.Model == entity.Model 
 																				  && deviceMetaItem.Serial == entity.Serial);
+			if (foundEntity == null)
+			{
+				result = new RemoveEntityEventArgs(success: false);
+			}
+			else
+			{
+				result = await RemoveEntityAsync(foundEntity);
+			}
 			return result;
 		}
 	}

@@ -31,10 +31,12 @@ namespace Lanlenex.Repository.Info
             {
                 // The comparison is exact; a null model matches only certificates whose Model is
                 // null.
-                result = await Entities
+                // Id is not mapped, so the fetched rows are sorted in memory.
+                result = (await Entities
                        .Where(photo => photo.Model==model)  
+                       .ToListAsync())
                        .OrderByDescending(item => item.Id)
-                       .ToListAsync();
+                       .ToList();
             }
             catch(Exception)
             {

@@ -28,6 +28,8 @@ namespace Lanlenex.Repository.Recipe
             dest.Model430.NumberOfCuts = source.Model430.NumberOfCuts;
             dest.Model430.Power = source.Model430.Power;
             dest.Model430.SpeedInMMs = source.Model430.SpeedInMMs;
+            dest.Model430.SpeedInMMm = source.Model430.SpeedInMMm;
+            dest.Model430.Unit = source.Model430.Unit;
             dest.Model430.AutomaticCutthroughSearch = source.Model430.AutomaticCutthroughSearch;
             dest.Model430.AutoTurn = source.Model430.AutoTurn;
             dest.Model430.DistanceOfCuts = source.Model430.DistanceOfCuts;
@@ -35,7 +37,10 @@ namespace Lanlenex.Repository.Recipe
 
         private void Update508Data(RecipeEntity source, RecipeEntity dest)
         {
-
+            dest.Model508.SteelshotAmount = source.Model508.SteelshotAmount;
+            dest.Model508.BlowingTime = source.Model508.BlowingTime;
+            dest.Model508.TubePressure = source.Model508.TubePressure;
+            dest.Model508.VibrationIntensity = source.Model508.VibrationIntensity;
         }
         /// <summary>
         /// Clears Selected on every stored recipe before adding, so the new entity is the only one
@@ -73,7 +78,6 @@ namespace Lanlenex.Repository.Recipe
                 // than Model508 takes the 430 path.
                 if (modelType == RecipeModel.Model508)
                 {
-                    // This copies nothing, so for a 508 recipe only UpdatedAt changes.
                     Update508Data(entity, dbEntity);
                 }
                 else

@@ -23,9 +23,9 @@ namespace Lanlenex.Repository.Report
 
 			try
 			{
-				// Newest first by Id; any query failure yields an empty collection instead of an
-				// exception.
-				concurrentPhotos = await Entities.Where(photo => photo.ReportId == reportId).OrderByDescending(item => item.Id).ToListAsync();
+				// Newest first by Id, sorted in memory as Id is not mapped; any query failure yields
+				// an empty collection instead of an exception.
+				concurrentPhotos = (await Entities.Where(photo => photo.ReportId == reportId).ToListAsync()).OrderByDescending(item => item.Id).ToList();
 			}
 			catch (Exception)
 			{
@@ -37,6 +37,7 @@ namespace Lanlenex.Repository.Report
 
 		protected override void OnInitItems(ref DbSet<PhotoEntity> items)
 		{
+			items = DbContext.Set<PhotoEntity>();
 		}
 	}
 }

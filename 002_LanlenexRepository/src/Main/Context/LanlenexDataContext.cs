@@ -16,6 +16,7 @@ namespace Lanlenex.Repository.Main.Context
 	public class LanlenexDataContext : BaseContext
 	{
         public DbSet<MachineMetaEntity> DeviceMetaItems { get; set; }
+        public DbSet<MachineDetailEntity> MachineDetails { get; set; }
         public DbSet<RecipeEntity> Recipes { get; set; }
 
         /// <summary>

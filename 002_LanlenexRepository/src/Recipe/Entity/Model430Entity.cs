@@ -25,8 +25,7 @@ namespace Lanlenex.Repository.Recipe.Entity
         private bool _automaticCutthroughSearch;
         private bool _autoTurn;
         /// <summary>
-        /// Unit is neither copied by the repository update nor explained here; its meaning comes
-        /// from callers.
+        /// Unit is not explained here; its meaning comes from callers.
         /// </summary>
         private int _unit;
 

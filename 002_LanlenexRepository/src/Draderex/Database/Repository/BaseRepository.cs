@@ -1,6 +1,7 @@
 using Draderex.Database.Entity;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
@@ -52,14 +53,13 @@ namespace Draderex.Database.Repository
             EntitiesChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>
-        /// Reports success without adding or saving anything from the list.
-        /// </summary>
         public async Task<AddEntityEventArgs<TEntity>> AddEntitiesAsync(List<TEntity> items)
         {
             var args = new AddEntityEventArgs<TEntity>();
             try
             {
+                await _items.AddRangeAsync(items);
+                await _dbContext.SaveChangesAsync();
                 args.Success = true;
             }
 
@@ -118,14 +118,25 @@ namespace Draderex.Database.Repository
             return result;
         }
 
-        public Task<TEntity> GetEntityAsync(int id)
+        public async Task<TEntity> GetEntityAsync(int id)
         {
-            throw new NotImplementedException();
+            return await _items.FindAsync(id);
         }
 
-        public Task<TEntity> GetEntityAsync(string propertyKey, string propertyValue)
+        /// <summary>
+        /// The first entity whose property of that name, as text, holds the value; null when the
+        /// type has no such property.
+        /// </summary>
+        public async Task<TEntity> GetEntityAsync(string propertyKey, string propertyValue)
         {
-            throw new NotImplementedException();
+            var property = typeof(TEntity).GetProperty(propertyKey);
+            if (property == null)
+            {
+                return null;
+            }
+
+            var entities = await _items.ToListAsync();
+            return entities.FirstOrDefault(item => Convert.ToString(property.GetValue(item), CultureInfo.InvariantCulture) == propertyValue);
         }
 
         /// <summary>
@@ -137,20 +148,23 @@ namespace Draderex.Database.Repository
             List<TEntity> result = null;
             try
             {
+                // Id is not mapped, so the rows are sorted in memory once fetched.
                 if(isTracked)
                 {
-                    result = await _items
+                    result = (await _items
                                     .AsTracking()
+                                    .ToListAsync())
                                     .OrderByDescending(item => item.Id)
-                                    .ToListAsync();
+                                    .ToList();
                 }
 
                 else
                 {
-                    result = await _items
+                    result = (await _items
                                 .AsNoTracking()
+                                .ToListAsync())
                                 .OrderByDescending(item => item.Id)
-                                .ToListAsync();
+                                .ToList();
                 }
                 
             }
