@@ -7,6 +7,9 @@ using Xamarin.Forms.Platform.Android;
 
 #endregion
 
+[assembly: Xamarin.Forms.ResolutionGroupName("Lanlenex")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(Draderex.Droid.Effect.CapitalizeEffectDroid), nameof(CapitalizeEffect))]
+
 namespace Draderex.Droid.Effect
 {
     public class CapitalizeEffectDroid : PlatformEffect

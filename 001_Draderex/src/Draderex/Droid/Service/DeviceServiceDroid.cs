@@ -2,6 +2,8 @@ using Draderex.Service;
 using Android.Provider;
 using Lanlenex.Forms.Draderex.Service;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Draderex.Droid.Service.DeviceServiceDroid))]
+
 namespace Draderex.Droid.Service
 {
     public class DeviceServiceDroid : IDeviceService

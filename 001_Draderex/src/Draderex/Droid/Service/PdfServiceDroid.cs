@@ -13,6 +13,8 @@ using Uri = Android.Net.Uri;
 
 #endregion
 
+[assembly: Dependency(typeof(Draderex.Droid.Service.PdfServiceDroid))]
+
 namespace Draderex.Droid.Service
 {
     public class PdfServiceDroid : IPdfService

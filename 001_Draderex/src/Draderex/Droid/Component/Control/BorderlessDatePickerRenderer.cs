@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using static Android.Views.ViewGroup;
 
+[assembly: ExportRenderer(typeof(DatePicker), typeof(Draderex.Droid.Component.Control.BorderlessDatePickerRenderer))]
+
 namespace Draderex.Droid.Component.Control
 {
     public class BorderlessDatePickerRenderer : DatePickerRenderer

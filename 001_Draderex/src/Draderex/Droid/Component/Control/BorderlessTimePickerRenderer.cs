@@ -3,6 +3,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using static Android.Views.ViewGroup;
 
+[assembly: ExportRenderer(typeof(TimePicker), typeof(Draderex.Droid.Component.Control.BorderlessTimePickerRenderer))]
+
 namespace Draderex.Droid.Component.Control
 {
     public class BorderlessTimePickerRenderer : TimePickerRenderer

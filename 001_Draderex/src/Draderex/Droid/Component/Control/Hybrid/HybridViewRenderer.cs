@@ -19,6 +19,8 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: ExportRenderer(typeof(HybridView), typeof(Draderex.Droid.Component.Control.Hybrid.HybridViewRenderer))]
+
 namespace Draderex.Droid.Component.Control.Hybrid
 {
     public class HybridViewRenderer : WebViewRenderer

@@ -12,6 +12,8 @@ using AEditText = Android.Widget.EditText;
 
 #endregion
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(SelectableBorderlessEntry), typeof(SelectableEntryRenderer))]
+
 namespace Lanlenex.Droid.Draderex.Component.Control
 {
     public class SelectableEntryRenderer : EntryRenderer
