@@ -17,9 +17,13 @@ namespace Lanlenex.Tests
     /// </summary>
     public static class Host
     {
+        /// <summary>
+        /// Loaded before Forms.Init, as the app loads it, so that the Registrar finds its pieces.
+        /// </summary>
+        static readonly System.Reflection.Assembly AndroidPart = typeof(PdfServiceDroid).Assembly;
+
         static Host()
         {
-            _ = typeof(PdfServiceDroid);
             global::Xamarin.Forms.Forms.Init(global::Android.App.Application.Context, new Bundle());
         }
 
