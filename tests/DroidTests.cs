@@ -138,7 +138,9 @@ namespace Lanlenex.Tests
             try
             {
                 var control = Render<Xamarin.Forms.WebView, AWebView>(new HybridView { PlatformSource = "https://localhost/" }).Control;
-                Assert.IsType<SSlWebClient>(control.WebViewClient);
+                var handler = new SslErrorHandler();
+                Assert.IsType<SSlWebClient>(control.WebViewClient).OnReceivedSslError(control, handler, new Android.Net.Http.SslError());
+                Assert.True(handler.Proceeded);
                 Assert.False(CookieManager.Instance.AcceptThirdPartyCookies(control));
             }
             finally

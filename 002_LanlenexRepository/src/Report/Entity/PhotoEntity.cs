@@ -20,6 +20,7 @@ namespace Lanlenex.Repository.Report.Entity
         /// <summary>
         /// Non-nullable int, so every stored photo must belong to a report.
         /// </summary>
+        [ForeignKey("reportId")]
         public int ReportId { get; set; }
 
         private string _title;
