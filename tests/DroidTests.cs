@@ -123,6 +123,8 @@ namespace Lanlenex.Tests
 
             Assert.Equal("42", await view.EvaluateJavaScript("6*7"));
             Assert.Equal("42", response);
+            Assert.Equal("null", await view.EvaluateJavaScript("x"));
+            Assert.Equal("null", response);
             Assert.Equal("\"ab\"", await scripts.EvaluateJavaScript("'a' + 'b'"));
 
             view.ReloadCommand.Execute("http://localhost/other");

@@ -1,11 +1,13 @@
 // Stand-in for Mono.Android's web view: it keeps its settings, runs its client's page callbacks
-// on each load and evaluates JavaScript with Jint, answering the value as JSON as a WebView does.
+// on each load and evaluates JavaScript with Jint, answering the value as JSON as a WebView does,
+// and "null" when the script throws.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
 using HeyRed.Mime;
 using Jint;
 using Jint.Native.Json;
+using Jint.Runtime;
 
 namespace Android.Net.Http
 {
@@ -63,8 +65,17 @@ namespace Android.Webkit
         public void EvaluateJavascript(string script, IValueCallback resultCallback)
         {
             var engine = new Engine();
-            var json = new JsonSerializer(engine).Serialize(engine.Evaluate(script));
-            resultCallback?.OnReceiveValue(new Java.Lang.String(json.IsUndefined() ? "null" : json.ToString()));
+            string answer;
+            try
+            {
+                var json = new JsonSerializer(engine).Serialize(engine.Evaluate(script));
+                answer = json.IsUndefined() ? "null" : json.ToString();
+            }
+            catch (JavaScriptException)
+            {
+                answer = "null"; // a script's error stays in the page
+            }
+            resultCallback?.OnReceiveValue(new Java.Lang.String(answer));
         }
     }
 
