@@ -49,7 +49,7 @@ namespace Lanlenex.Tests
 
             Assert.Equal(new byte[] { 37, 80, 68, 70 }, File.ReadAllBytes(file));
             var intent = AApplication.Context.StartedActivities.Last();
-            Assert.Equal((Intent.ActionView, "file://" + file, "application/pdf"), (intent.Action, intent.Data.ToString(), intent.Type));
+            Assert.Equal((Intent.ActionView, "file://" + file, "application/pdf", ActivityFlags.NewTask), (intent.Action, intent.Data.ToString(), intent.Type, intent.Flags));
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace Lanlenex.Tests
             Host.Start();
             AppFolder(create: false);
             var started = AApplication.Context.StartedActivities.Count;
-            await DependencyService.Get<IPdfService>().OpenDocumentAsync(new byte[] { 1 }, "report.pdf");
+            await Assert.ThrowsAsync<DirectoryNotFoundException>(() => DependencyService.Get<IPdfService>().OpenDocumentAsync(new byte[] { 1 }, "report.pdf"));
             Assert.Equal(started, AApplication.Context.StartedActivities.Count);
         }
 
@@ -112,7 +112,8 @@ namespace Lanlenex.Tests
             string response = null;
             var scripts = new ScriptService();
             var view = new HybridView { PlatformContent = "<p>hello</p>", ScriptService = scripts, ResponseCommand = new Command<string>(value => response = value) };
-            var control = Render<Xamarin.Forms.WebView, AWebView>(view).Control;
+            var renderer = Render<Xamarin.Forms.WebView, AWebView>(view);
+            var control = renderer.Control;
             Assert.Equal("<p>hello</p>", control.Data);
             Assert.True(CookieManager.Instance.AcceptThirdPartyCookies(control));
 
@@ -131,6 +132,9 @@ namespace Lanlenex.Tests
             Assert.Equal("http://localhost/other", control.Url);
             view.StopCommand.Execute(null);
             Assert.True(control.Stopped);
+
+            renderer.Dispose();
+            Assert.Equal("", await view.EvaluateJavaScript("6*7").WaitAsync(System.TimeSpan.FromSeconds(5)));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's application, content, OS, net and provider types: a Context that
-// prints and keeps the intents it starts, external storage, the SDK level and the device id.
+// prints and keeps the intents it starts (the application refuses one without the new-task flag,
+// as Android does), external storage, the SDK level and the device id.
 using System;
 using System.Collections.Generic;
 
@@ -22,17 +23,30 @@ namespace Android.Content
     {
     }
 
+    [Flags]
+    public enum ActivityFlags
+    {
+        NewTask = 0x10000000
+    }
+
     public class Intent
     {
         public const string ActionView = "android.intent.action.VIEW";
 
         public string Action { get; private set; }
+        public ActivityFlags Flags { get; private set; }
         public Net.Uri Data { get; private set; }
         public string Type { get; private set; }
 
         public Intent SetAction(string action)
         {
             Action = action;
+            return this;
+        }
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
             return this;
         }
 
@@ -52,6 +66,23 @@ namespace Android.App
     public class Application : Content.Context
     {
         public static Content.Context Context { get; } = new Application();
+
+        public override void StartActivity(Content.Intent intent)
+        {
+            if (!intent.Flags.HasFlag(Content.ActivityFlags.NewTask))
+                throw new Util.AndroidRuntimeException("Calling startActivity() from outside of an Activity context requires the FLAG_ACTIVITY_NEW_TASK flag.");
+            base.StartActivity(intent);
+        }
+    }
+}
+
+namespace Android.Util
+{
+    public class AndroidRuntimeException : Exception
+    {
+        public AndroidRuntimeException(string message) : base(message)
+        {
+        }
     }
 }
 

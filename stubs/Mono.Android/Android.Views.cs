@@ -17,7 +17,7 @@ namespace Android.Views
     {
     }
 
-    public class View
+    public class View : IDisposable
     {
         public View(Context context)
         {
@@ -47,6 +47,12 @@ namespace Android.Views
             PaddingTop = top;
             PaddingRight = right;
             PaddingBottom = bottom;
+        }
+
+        public void Dispose() => Dispose(true);
+
+        protected virtual void Dispose(bool disposing)
+        {
         }
     }
 

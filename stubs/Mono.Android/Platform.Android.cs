@@ -44,7 +44,7 @@ namespace Xamarin.Forms.Platform.Android
 
     /// <summary>
     /// Creates its native control when it gets an element, watches the element's properties and
-    /// gives its effects their container and control.
+    /// gives its effects their container and control; disposed, it stops watching and drops its control.
     /// </summary>
     public abstract class ViewRenderer<TView, TNativeView> : AViewGroup, IVisualElementRenderer, IEffectControlProvider
         where TView : View where TNativeView : AView
@@ -87,6 +87,17 @@ namespace Xamarin.Forms.Platform.Android
         {
             Control = control;
             AddView(control);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (Element != null)
+                    Element.PropertyChanged -= OnElementPropertyChanged;
+                Control = null;
+            }
+            base.Dispose(disposing);
         }
 
         void IEffectControlProvider.RegisterEffect(Effect effect)

@@ -24,7 +24,7 @@ namespace Draderex.Droid.Service
 
         /// <summary>
         /// Writes the bytes under the app folder on external storage and asks another app to show
-        /// them; any failure is swallowed and the task still completes.
+        /// them; any failure faults the task.
         /// </summary>
         public Task OpenDocumentAsync(byte[] content, string fileName)
         {
@@ -45,6 +45,8 @@ namespace Draderex.Droid.Service
                     var intent = new Intent();
 
                     intent.SetAction(Intent.ActionView);
+                    // Started from the application context, so it needs a task of its own.
+                    intent.AddFlags(ActivityFlags.NewTask);
                     // The type comes from the fixed extension, not from fileName, so the content
                     // is always announced as a PDF.
                     var type = MimeTypeMap.Singleton.GetMimeTypeFromExtension(DocumentExtension);
@@ -52,8 +54,9 @@ namespace Draderex.Droid.Service
                     Application.Context.StartActivity(intent);
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                return Task.FromException(e);
             }
             return Task.CompletedTask;
         }

@@ -62,14 +62,16 @@ namespace Draderex.Droid.Component.Control.Hybrid
         void Init(HybridView view)
         {
             // Runs the script on the main thread and waits on a pool thread until the callback
-            // fires, then also passes the result to ResponseCommand. If Control is null the
-            // callback never fires and the wait never ends.
+            // fires, then also passes the result to ResponseCommand. Without a control the wait
+            // ends at once with an empty response.
             view.EvaluateJavaScript = async (js) =>
             {
                 var reset = new System.Threading.ManualResetEvent(false);
                 var response = string.Empty;
                 Device.BeginInvokeOnMainThread(() => 
                 {
+                    if (Control == null)
+                        reset.Set();
                     Control?.EvaluateJavascript(js, new JavascriptCallback(r =>
                     {
                         // The result arrives as the script value serialised to JSON, so a string

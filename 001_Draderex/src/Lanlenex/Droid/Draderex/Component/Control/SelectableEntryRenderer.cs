@@ -25,9 +25,19 @@ namespace Lanlenex.Droid.Draderex.Component.Control
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Entry> e)
         {
             base.OnElementChanged(e);
+            if (e.OldElement != null)
+                if (e.OldElement is SelectableBorderlessEntry)
+                    (e.OldElement as SelectableBorderlessEntry).OnSelect -= SelectableEntryRenderer_OnSelectAsync;
             if (e.NewElement != null)
                 if (e.NewElement is SelectableBorderlessEntry)
                     (e.NewElement as SelectableBorderlessEntry).OnSelect += SelectableEntryRenderer_OnSelectAsync;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Element is SelectableBorderlessEntry)
+                (Element as SelectableBorderlessEntry).OnSelect -= SelectableEntryRenderer_OnSelectAsync;
+            base.Dispose(disposing);
         }
 
         /// <summary>
