@@ -107,7 +107,7 @@ namespace Lanlenex.Tests
             var added = await reports.AddEntitiesAsync(new List<IReportEntity>
             {
                 new Model430ReportEntity { TestName = "cut" },
-                new Model508ReportEntity { TestName = "blast", ChecksTotal = "12" }
+                new Model508ReportEntity { TestName = "blast", ChecksTotal = "12", Examiner = new ExaminerEntity { FamilyName = "Roe" } }
             });
             Assert.True(added.Success);
             Assert.Equal(2, (await reports.GetEntitiesAsync()).Count);
@@ -126,6 +126,7 @@ namespace Lanlenex.Tests
 
             using var reopened = new LanlenexDataContext();
             Assert.Equal("blast again", Assert.Single(await Reports(reopened).GetEntitiesAsync()).TestName);
+            Assert.Equal("Roe", reopened.ReportExaminers.Find(blast.ExaminerId).FamilyName);
         }
 
         [Fact]
@@ -147,6 +148,10 @@ namespace Lanlenex.Tests
             var resolved = await Reports(reopened).GetResolvedEntitiesAsync();
             Assert.Equal(new[] { "newer", "older" }, resolved.Select(report => report.TestName));
             Assert.Equal(new[] { "b", "a" }, resolved.Select(report => Assert.Single(report.Photos).Title));
+
+            var orphan = await photos.AddEntityAsync(new PhotoEntity { ReportId = 0, Title = "orphan" });
+            Assert.Equal((false, true, null), (orphan.Success, orphan.Error is Microsoft.EntityFrameworkCore.DbUpdateException, orphan.CreatedEntity));
+            Assert.True((await photos.AddEntityAsync(new PhotoEntity { ReportId = newer.ReportId, Title = "c" })).Success);
         }
 
         [Fact]

@@ -96,9 +96,10 @@ namespace Lanlenex.Repository.Device
 		public async Task<UpdateEntityEventArgs> UpdatePasswordAsync(MachineMetaEntity entity, string password)
 		{
 			UpdateEntityEventArgs response = null;
-			// Matches by IP address alone, so with several machines on one address only the first
-			// found gets the new password.
-			var foundEntity = await Entities.FirstOrDefaultAsync(deviceMetaItem => deviceMetaItem.IpAddress == entity.IpAddress);
+			// Matches by IP address; with several machines on one address, the one of the same
+			// model and serial comes first.
+			var foundEntity = await Entities.OrderByDescending(deviceMetaItem => deviceMetaItem.Model == entity.Model && deviceMetaItem.Serial == entity.Serial)
+											.FirstOrDefaultAsync(deviceMetaItem => deviceMetaItem.IpAddress == entity.IpAddress);
 			if (foundEntity == null)
 			{
 				response = new UpdateEntityEventArgs() { Success = false };

@@ -227,8 +227,8 @@ namespace Lanlenex.Repository.Migrations
 
                 b.HasKey("CompanyId");
 
-                // There is no DbSet of this type under its own name, so the table takes the class
-                // name rather than the ReportCompanies property.
+                // The context keeps the class name as the table name, not the ReportCompanies
+                // property.
                 b.ToTable("CompanyEntity");
             });
 
@@ -269,8 +269,8 @@ namespace Lanlenex.Repository.Migrations
 
                 b.HasKey("ExaminerId");
 
-                // The table name comes from the class name, because no DbSet of this type exists
-                // in the context.
+                // The context keeps the class name as the table name, not the ReportExaminers
+                // property.
                 b.ToTable("ExaminerEntity");
             });
 
@@ -423,8 +423,8 @@ namespace Lanlenex.Repository.Migrations
 
                 b.HasIndex("ReportId");
 
-                // The table name comes from the class name, because no DbSet of this type exists
-                // in the context.
+                // The context keeps the class name as the table name, not the ReportExaminers
+                // property.
                 b.ToTable("PhotoEntity");
             });
 

@@ -10,11 +10,7 @@ namespace Lanlenex.Repository.Draderex.Repository
     {
         private TEntity _createdEntity;
 
-        /// <summary>
-        /// Auto-property, separate from _createdEntity, so the constructor argument does not show
-        /// up here.
-        /// </summary>
-        public TEntity CreatedEntity {get;set;}
+        public TEntity CreatedEntity {get => _createdEntity; set => _createdEntity = value;}
 
         public bool Exists {get;set;}
 

@@ -27,11 +27,11 @@ namespace Lanlenex.Repository.Main.Context
         public DbSet<Model430ReportEntity> Model430Reports { get; set; }
         public DbSet<Model508ReportEntity> Model508Reports { get; set; }
 
-        public DbSet<CompanyEntity> ReportCompanies { get; set; }
         /// <summary>
-        /// The property is typed as CompanyEntity, so it queries companies, not examiners.
+        /// Companies and examiners keep the tables that the migrations named after their classes.
         /// </summary>
-        public DbSet<CompanyEntity> ReportExaminers { get; set; }
+        public DbSet<CompanyEntity> ReportCompanies { get; set; }
+        public DbSet<ExaminerEntity> ReportExaminers { get; set; }
         public DbSet<ModelEntity> ReportModels { get; set; }
         public DbSet<ExamineeEntity> ReportExaminees { get; set; }
         public DbSet<ToolTypeEntity> ReportToolTypes { get; set; }
@@ -58,6 +58,8 @@ namespace Lanlenex.Repository.Main.Context
             // Keeps whatever model configuration the base context applies. Any configuration added
             // here must come after it to override that setup.
             base.OnModelCreating(modelBuilder);
+            modelBuilder.Entity<CompanyEntity>().ToTable("CompanyEntity");
+            modelBuilder.Entity<ExaminerEntity>().ToTable("ExaminerEntity");
         }
     }
 }

@@ -67,6 +67,7 @@ namespace Draderex.Database.Repository
             {
                 args.Success = false;
                 args.Error = e;
+                DetachAddedEntities();
             }
 
             return args;
@@ -79,19 +80,31 @@ namespace Draderex.Database.Repository
             {
                 
                 EntityEntry<TEntity> entry = await _items.AddAsync(item);
-                result.Success = true;
-                // Success is set before saving; if the save throws, the catch resets it to false,
-                // and Error is not filled.
-                result.CreatedEntity = entry.Entity; 
                 await _dbContext.SaveChangesAsync();
+                result.Success = true;
+                result.CreatedEntity = entry.Entity; 
             }
 
             catch (Exception e)
             {
                 result.Success = false;
+                result.Error = e;
+                DetachAddedEntities();
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// After a failed save, what the add put in the context goes, so that no later save tries
+        /// it again.
+        /// </summary>
+        private void DetachAddedEntities()
+        {
+            foreach (var entry in _dbContext.ChangeTracker.Entries().Where(added => added.State == EntityState.Added).ToList())
+            {
+                entry.State = EntityState.Detached;
+            }
         }
 
         public async Task<UpdateEntityEventArgs> UpdateEntityAsync(TEntity item)

@@ -94,11 +94,9 @@ namespace Lanlenex.Repository.Report.Entity.Model430
 
             catch (Exception)
             {
-
+                throw;
             }
 
-            // On a query failure this returns null, not an empty list, so callers must check for
-            // null.
             return result;
         }
 

@@ -101,8 +101,8 @@ namespace Lanlenex.Repository.Report.Entity.Model508
         }
 
         /// <summary>
-        /// Loads every 508 report with its related records, newest first by CreatedAt. Returns
-        /// null, not an empty list, if the query throws.
+        /// Loads every 508 report with its related records, newest first by CreatedAt. A failed
+        /// query throws to the caller.
         /// </summary>
         public async Task<IList<Model508ReportEntity>> GetResolvedEntitiesAsync()
         {
@@ -125,6 +125,7 @@ namespace Lanlenex.Repository.Report.Entity.Model508
             }
             catch (Exception)
             {
+                throw;
             }
             return result;
         }
