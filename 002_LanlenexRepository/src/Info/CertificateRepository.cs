@@ -33,7 +33,7 @@ namespace Lanlenex.Repository.Info
                 // null.
                 // Id is not mapped, so the fetched rows are sorted in memory.
                 result = (await Entities
-                       .Where(photo => photo.Model==model)  
+                       .Where(certificate => certificate.Model==model)  
                        .ToListAsync())
                        .OrderByDescending(item => item.Id)
                        .ToList();

@@ -69,7 +69,7 @@ namespace Lanlenex.Repository.Recipe
             // changed.
             var dbEntity = await Entities.FirstOrDefaultAsync(recipe => recipe.Name == entity.Name);
             if (dbEntity == null)
-                eventArgs = new UpdateEntityEventArgs(false, null);
+                eventArgs = new UpdateEntityEventArgs(false);
             else
             {
                 dbEntity.UpdatedAt = DateTime.Now;
@@ -88,7 +88,7 @@ namespace Lanlenex.Repository.Recipe
                 }
 
                 await DbContext.SaveChangesAsync();
-                eventArgs = new UpdateEntityEventArgs(true, null);
+                eventArgs = new UpdateEntityEventArgs(true);
             }
             return eventArgs;
         }
@@ -110,13 +110,13 @@ namespace Lanlenex.Repository.Recipe
             // With no name match, the cleared flags stay unsaved in the context and the result
             // reports failure.
             if (dbEntity == null)
-                eventArgs = new UpdateEntityEventArgs(false, null);
+                eventArgs = new UpdateEntityEventArgs(false);
             else
             {
                 dbEntity.UpdatedAt = DateTime.Now;
                 dbEntity.Selected = selected;
                 await DbContext.SaveChangesAsync();
-                eventArgs = new UpdateEntityEventArgs(true, null);
+                eventArgs = new UpdateEntityEventArgs(true);
             }
             return eventArgs;
         }

@@ -40,15 +40,15 @@ namespace Lanlenex.Repository.Report
 		/// </summary>
 		public async Task<AddEntityEventArgs<IReportEntity>> AddEntityAsync(IReportEntity item)
 		{
-			if (item is Model430ReportEntity)
+			if (item is Model430ReportEntity model430Report)
 			{
-				var args = await _model430ReportRepository.AddEntityAsync(item as Model430ReportEntity);
+				var args = await _model430ReportRepository.AddEntityAsync(model430Report);
 				return ConvertAddEntityEventArgs(args);
 			}
 
-			if (item is Model508ReportEntity)
+			if (item is Model508ReportEntity model508Report)
 			{
-				var args = await _model508ReportRepository.AddEntityAsync(item as Model508ReportEntity);
+				var args = await _model508ReportRepository.AddEntityAsync(model508Report);
 				return ConvertAddEntityEventArgs(args);
 			}
 
@@ -57,8 +57,7 @@ namespace Lanlenex.Repository.Report
 
 		public async Task<List<IReportEntity>> GetEntitiesAsync(bool isTracked = false)
 		{
-			var entities430 = await _model430ReportRepository.GetEntitiesAsync(isTracked);
-			var model430entities = new List<IReportEntity>(entities430);
+			var model430entities = new List<IReportEntity>(await _model430ReportRepository.GetEntitiesAsync(isTracked));
 			var model508entities = new List<IReportEntity>(await _model508ReportRepository.GetEntitiesAsync(isTracked));
 
 			// Reports of both models are merged and sorted by Id descending; Ids come from two
@@ -76,20 +75,19 @@ namespace Lanlenex.Repository.Report
 				return model430Entity;
 			}
 
-			var model508Entity = _model508ReportRepository.Entities.FirstOrDefault(report => report.ReportId == id);
-			return model508Entity;
+			return _model508ReportRepository.Entities.FirstOrDefault(report => report.ReportId == id);
 		}
 
 		public async Task<RemoveEntityEventArgs> RemoveEntityAsync(IReportEntity item)
 		{
-			if (item is Model430ReportEntity)
+			if (item is Model430ReportEntity model430Report)
 			{
-				return await _model430ReportRepository.RemoveEntityAsync(item as Model430ReportEntity);
+				return await _model430ReportRepository.RemoveEntityAsync(model430Report);
 			}
 
-			if (item is Model508ReportEntity)
+			if (item is Model508ReportEntity model508Report)
 			{
-				return await _model508ReportRepository.RemoveEntityAsync(item as Model508ReportEntity);
+				return await _model508ReportRepository.RemoveEntityAsync(model508Report);
 			}
 
 			return new RemoveEntityEventArgs() { Success = false };
@@ -104,19 +102,19 @@ namespace Lanlenex.Repository.Report
 			var response = new SynchronizeEntitiesEventArgs()
 			{
 				Success = response430.Success && response508.Success,
-				Error = response430.Error ?? response508.Error ?? null
+				Error = response430.Error ?? response508.Error
 			};
 			return response;
 		}
 		public async Task<UpdateEntityEventArgs> UpdateEntityAsync(IReportEntity item)
 		{
-			if (item is Model430ReportEntity)
+			if (item is Model430ReportEntity model430Report)
 			{
-				return await _model430ReportRepository.UpdateEntityAsync(item as Model430ReportEntity);
+				return await _model430ReportRepository.UpdateEntityAsync(model430Report);
 			}
-			if (item is Model508ReportEntity)
+			if (item is Model508ReportEntity model508Report)
 			{
-				return await _model508ReportRepository.UpdateEntityAsync(item as Model508ReportEntity);
+				return await _model508ReportRepository.UpdateEntityAsync(model508Report);
 			}
 			return new UpdateEntityEventArgs() { Success = false };
 		}
@@ -137,8 +135,7 @@ namespace Lanlenex.Repository.Report
 
 		public async Task<IList<IReportEntity>> GetResolvedEntitiesAsync()
 		{
-			var entities430 = await _model430ReportRepository.GetResolvedEntitiesAsync();
-			var model430entities = new List<IReportEntity>(entities430);
+			var model430entities = new List<IReportEntity>(await _model430ReportRepository.GetResolvedEntitiesAsync());
 			var model508entities = new List<IReportEntity>(await _model508ReportRepository.GetResolvedEntitiesAsync());
 
 			// Unlike the plain list, resolved reports are ordered newest first by creation time,

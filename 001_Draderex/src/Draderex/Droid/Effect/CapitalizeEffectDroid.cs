@@ -19,7 +19,7 @@ namespace Draderex.Droid.Effect
         /// </summary>
         protected override void OnAttached()
         {
-            ((TextView) (Control as EditText)).InputType = (InputTypes.ClassText | InputTypes.TextFlagCapSentences);
+            (Control as EditText).InputType = InputTypes.ClassText | InputTypes.TextFlagCapSentences;
         }
 
         protected override void OnDetached()

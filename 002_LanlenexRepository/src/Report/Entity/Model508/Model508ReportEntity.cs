@@ -71,7 +71,7 @@ namespace Lanlenex.Repository.Report.Entity.Model508
         /// </summary>
         public async Task<AddEntityEventArgs<Model508ReportEntity>> CreateNewEntityAsync(string name)
         {
-            var result = new AddEntityEventArgs<Model508ReportEntity>(false, false, null, null);
+            var result = new AddEntityEventArgs<Model508ReportEntity>();
             // The base constructor creates related rows too, so the transaction keeps a partial
             // insert from staying behind.
             using (var transaction = await DbContext.Database.BeginTransactionAsync())

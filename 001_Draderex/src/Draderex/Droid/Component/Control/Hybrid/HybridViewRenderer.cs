@@ -49,7 +49,7 @@ namespace Draderex.Droid.Component.Control.Hybrid
 
             // From API 23 only the cookie setting is changed; the custom client is installed on
             // older versions only.
-            if ((int)global::Android.OS.Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 global::Android.Webkit.CookieManager.Instance.SetAcceptThirdPartyCookies(Control, true);
             }

@@ -8,7 +8,6 @@ using Draderex.Component.Control;
 using Lanlenex.Droid.Draderex.Component.Control;
 using Lanlenex.Forms.Draderex.Component.Control;
 using Xamarin.Forms.Platform.Android;
-using AEditText = Android.Widget.EditText;
 
 #endregion
 
@@ -25,18 +24,16 @@ namespace Lanlenex.Droid.Draderex.Component.Control
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Entry> e)
         {
             base.OnElementChanged(e);
-            if (e.OldElement != null)
-                if (e.OldElement is SelectableBorderlessEntry)
-                    (e.OldElement as SelectableBorderlessEntry).OnSelect -= SelectableEntryRenderer_OnSelectAsync;
-            if (e.NewElement != null)
-                if (e.NewElement is SelectableBorderlessEntry)
-                    (e.NewElement as SelectableBorderlessEntry).OnSelect += SelectableEntryRenderer_OnSelectAsync;
+            if (e.OldElement is SelectableBorderlessEntry oldEntry)
+                oldEntry.OnSelect -= SelectableEntryRenderer_OnSelectAsync;
+            if (e.NewElement is SelectableBorderlessEntry newEntry)
+                newEntry.OnSelect += SelectableEntryRenderer_OnSelectAsync;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Element is SelectableBorderlessEntry)
-                (Element as SelectableBorderlessEntry).OnSelect -= SelectableEntryRenderer_OnSelectAsync;
+            if (disposing && Element is SelectableBorderlessEntry entry)
+                entry.OnSelect -= SelectableEntryRenderer_OnSelectAsync;
             base.Dispose(disposing);
         }
 
@@ -57,7 +54,7 @@ namespace Lanlenex.Droid.Draderex.Component.Control
         /// </summary>
         public void SelectText(int start, int stop)
         {
-            ((AEditText) Control).SetSelection(start, stop);
+            Control.SetSelection(start, stop);
         }
     }
 }
